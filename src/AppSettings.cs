@@ -188,10 +188,8 @@ namespace Obsalin
         {
             Username = "";
             Password = "";
-            string text = "";
-            PhoneFormat = Module1.SERT(text, 752739002);
-            string text2 = "떢";
-            FilterPhoneInitial = Module1.SERT(text2, 19838356);
+            PhoneFormat = Module1.SERT("", 752739002);
+            FilterPhoneInitial = Module1.SERT("떢", 19838356);
             IsSaveOnlyHasPhone = false;
             IntervalListMin = 1;
             IntervalListMax = 5;
@@ -199,8 +197,7 @@ namespace Obsalin
             IntervalNextPageMax = 5;
             IntervalDetailMin = 1;
             IntervalDetailMax = 5;
-            string text3 = "";
-            FilterUrls = Module1.SERT(text3, 1888737027);
+            FilterUrls = Module1.SERT("", 1888737027);
         }
     }
 }
